@@ -15,21 +15,21 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Maps Serilog levels onto the host log: Error keeps its exception when present,
-        /// Information becomes Info, and every other level, including Debug, Verbose and Fatal, is
+        /// Maps Serilog levels onto the host log: Error and Fatal keep their exception when present,
+        /// Information becomes Info, and every other level, including Debug and Verbose, is
         /// written as Warn.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // Exceptions attached to non-Error events are dropped; only the rendered message
+            // Exceptions attached to events below Error are dropped; only the rendered message
             // reaches the host log.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
